@@ -14,10 +14,11 @@ namespace Darwin.Example
             foreach (var arg in args)
             {
                 byte status = Convert.ToByte(arg, 16);
-                if (!device.Channels.TryGetValue(status.data(), out var channel))
+                int number = status.data();
+                if (!device.Channels.TryGetValue(number, out var channel))
                 {
                     channel = new DarwinChannel();
-                    device.Channels.Add(status.data(), channel);
+                    device.Channels.Add(number, channel);
                 }
                 var type = (CrmCallLogType)status.command();
                 if (type == CrmCallLogType.Ring)
@@ -25,7 +26,7 @@ namespace Darwin.Example
                     channel.Reset();
                 }
                 var log = new CrmCallLog { CallId = channel.CallId, Type = type };
-                Console.WriteLine($"{status.data()} {log.Type} {log.CallId}");
+                Console.WriteLine($"{number} {log.Type} {log.CallId}");
             }
         }
     }
